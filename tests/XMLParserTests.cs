@@ -22,6 +22,9 @@ public class XMLParserTests {
         Assert.Equal(1.5, d);
         Assert.Equal(new TimeSpan(1, 2, 3), t);
         Assert.Equal(new DateTime(2024, 2, 29, 10, 0, 0), dt);
+        CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+        Assert.True(XMLParser.ParseAttribute(elm, "d", ref d));
+        Assert.Equal(1.5, d);
 
         int preset = 42;
         Assert.False(XMLParser.ParseAttribute(elm, "missing", ref preset));

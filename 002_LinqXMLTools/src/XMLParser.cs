@@ -1,6 +1,7 @@
 using System;
 using System.Xml.Linq;
 using System.Diagnostics;
+using System.Globalization;
 
 
 
@@ -47,9 +48,9 @@ namespace LinqXMLTools {
         public static bool ParseAttribute(XElement xElm, string NodeName, ref double value) {
             if (xElm.Attribute(NodeName) != null &&
                 xElm.Attribute(NodeName).Value != null) {
-                // double.Parse and DateTime.Parse use the current culture, so "1,5" or a day-month
-                // date can read differently on another machine.
-                value = double.Parse(xElm.Attribute(NodeName).Value);
+                // Read with the invariant culture, so "1.5" is the same on every machine; DateTime.Parse
+                // below still uses the current culture, so a day-month date can read differently.
+                value = double.Parse(xElm.Attribute(NodeName).Value, CultureInfo.InvariantCulture);
                 return true;
             } else
                 return false;
