@@ -17,7 +17,7 @@ namespace LinqXMLTools {
         public static bool ParseAttribute(XElement xElm, string NodeName, ref string value) {
             if (xElm.Attribute(NodeName) != null &&
                 xElm.Attribute(NodeName).Value != null) {
-                value = xElm.Attribute(NodeName).Value.ToString();
+                value = xElm.Attribute(NodeName).Value;
                 return true;
             } else
                 return false;
@@ -66,7 +66,7 @@ namespace LinqXMLTools {
                 try {
                     value = TimeSpan.Parse(xElm.Attribute(NodeName).Value);
                 } catch {
-                    value = new TimeSpan(0);
+                    value = TimeSpan.Zero;
                     Debug.WriteLine(NodeName + " timespan was set to 0.");
                 }
                 return true;
